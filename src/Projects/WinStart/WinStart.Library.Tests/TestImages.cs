@@ -12,12 +12,9 @@ namespace WinStartLibrary.Tests
             using (Bitmap bitmap = new Bitmap(4, 3))
             using (MemoryStream ms = new MemoryStream())
             {
-                for (int x = 0; x < bitmap.Width; x++)
+                using (Graphics graphics = Graphics.FromImage(bitmap))
                 {
-                    for (int y = 0; y < bitmap.Height; y++)
-                    {
-                        bitmap.SetPixel(x, y, colour);
-                    }
+                    graphics.Clear(colour);
                 }
                 bitmap.Save(ms, ImageFormat.Png);
                 return ms.ToArray();
