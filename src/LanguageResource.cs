@@ -17,9 +17,9 @@ namespace WinStartLibrary
             get { return cultureInfo; }
         }
 
-        public void SaveString(string key, string @string)
+        public void SaveString(string key, string message)
         {
-            messageTable.Add(key, @string);
+            messageTable.Add(key, message);
         }
 
         public string GetString(string key)
